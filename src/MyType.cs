@@ -28,10 +28,10 @@ class MyType
 		// { we set the following value before we ask the question }
 
 		user_response = numbers_pkg.make_string_value ("")._deep_clone ();
-		string messsage_string = numbers_pkg.string_of (numbers_pkg.make_string_value (" ¿Cuál es tu nombre? "));
+		string message_string = numbers_pkg.string_of (numbers_pkg.make_string_value (" ¿Cuál es tu nombre? "));
 		// The empty value set just before is replaced by whatever the dialog returns, so
 		// user_response always holds the dialog's result here.
-		user_response = ada_runtime_pkg.prompt_dialog (messsage_string, false)._deep_clone ();
+		user_response = ada_runtime_pkg.prompt_dialog (message_string, false)._deep_clone ();
 
 		// { Now we display the user's name }
 		dotnetgraphlibrary.dotnetgraph.Display_Text (numbers_pkg.integer_of (numbers_pkg.make_value__2 (90.0d)), numbers_pkg.integer_of (numbers_pkg.make_value__2 (20.0d)), numbers_pkg.string_of (numbers_pkg.Oadd (user_response, numbers_pkg.make_string_value (" Haz clic izquierdo "))), (dotnetgraphlibrary.Color_Type)numbers_pkg.integer_of (numbers_pkg.make_value__2 (0.0d)));
